@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Every member is empty, so attaching this component has no effect.
+/// </summary>
+public class MainButtons : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start ()
+    {
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+            
+	}
+
+	public void Btn_Play()
+    {
+	}
+}
