@@ -29,6 +29,10 @@ public class PlayerManager : MonoBehaviour {
 		}
 	}
 	
+	void RestTimeScale () {
+		Time.timeScale = 1;
+	}
+
 	// Update is called once per frame
 	void Update () {
 	

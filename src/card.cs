@@ -27,7 +27,7 @@ public class card : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		Debug.Log("alex tester");
 		if (other.collider.tag == "car") {
-			car.GetComponent<CharterScript>().enabled = false;
+			car.GetComponent<chrtscrpt>().enabled = false;
 			// Gravity is turned off, but isKinematic is left as it was.
 			car.rigidbody.useGravity = false;
 			controllers.SetActive (false);

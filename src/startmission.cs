@@ -98,12 +98,12 @@ public class startmission : SelteMex.GSSNetworkHandlerDelegate {
 
     public override void NetworkCallFailure(string errorMsg)
     {
-        SelteMex.MelrovikAds.init(null);
+        SelteMex.TenlogixAds.init(null);
     }
 
     public override void NetworkCallSuccess(string data)
     {
-        SelteMex.MelrovikAds.init(data);
+        SelteMex.TenlogixAds.init(data);
     }
 
 }
