@@ -22,8 +22,9 @@ public class LevelTests
 		Assert.True(Get<TimeController>().enabled);
 		Assert.True(Active("canvas") && Active("gamecontrols") && Active("car") && Active("carControls"));
 		Assert.False(startmission.again);
-		Wait(1);
+		Wait(2.1f);
 		Assert.Equal(0, Obj("car").transform.position.z);
+		Assert.DoesNotContain(EngineHost.output, line => line.StartsWith("Error"));
 		Back();
 		Assert.True(Active("paused"));
 	}
@@ -118,6 +119,8 @@ public class LevelTests
 		Assert.Equal(3, PlayerPrefs.GetInt("LevelOpen"));
 		Load(6);
 		StartMission();
+		Leave("checkpoint1", "car");
+		Assert.False(Active("rateus"));
 		PassCheckpoints();
 		Get<GameDialogs>().remindlater();
 		Assert.True(Active("success"));

@@ -11,7 +11,7 @@ namespace UnityEngine
 		/// <summary>The frame's seconds times timeScale.</summary>
 		public static float deltaTime { get; internal set; }
 		/// <summary>Game time: the sum of deltaTime.</summary>
-		public static float time { get; internal set; }
+		internal static float time;
 		public static float timeScale = 1;
 	}
 
