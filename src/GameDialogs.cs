@@ -123,9 +123,9 @@ public class GameDialogs : GSSNetworkHandlerDelegate
 		// diaCalled limits the reward to once per scene load. Later calls add no cash.
 		if (diaCalled==false && checksucessdialog==true) {
 
-			// Saves the current scene index as the unlocked level. LevelSelection clamps the value
-			// to 1..5 when it reads it.
-			PlayerPrefs.SetInt("LevelOpen", Application.loadedLevel);
+			// Saves the current scene index as the unlocked level unless a later one is already
+			// saved. LevelSelection clamps the value to 1..5 when it reads it.
+			PlayerPrefs.SetInt("LevelOpen", Mathf.Max (PlayerPrefs.GetInt ("LevelOpen"), Application.loadedLevel));
 			startmission.again = true;
 			// Adds 100 to the saved total and also to the static session counter.
 			PlayerPrefs.SetInt ("Cash",PlayerPrefs.GetInt ("Cash") + 100);
@@ -173,7 +173,7 @@ public class GameDialogs : GSSNetworkHandlerDelegate
 		}
 
 		if (diaCalled==false && checksucessdialog==true) {
-			PlayerPrefs.SetInt("LevelOpen", Application.loadedLevel);
+			PlayerPrefs.SetInt("LevelOpen", Mathf.Max (PlayerPrefs.GetInt ("LevelOpen"), Application.loadedLevel));
 			startmission.again = true;
 			PlayerPrefs.SetInt ("Cash",PlayerPrefs.GetInt ("Cash") + 100);
 			cash = (cash + 100);

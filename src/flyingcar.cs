@@ -87,7 +87,7 @@ public class flyingcar : MonoBehaviour {
 	public void rotateplane() {
 		
 		targetRotation *= Quaternion.AngleAxis(20, Vector3.left); 
-		transform.rotation = Quaternion.Lerp(targetRotation, transform.rotation, smooth*10*Time.deltaTime);
+		transform.rotation = Quaternion.Lerp(transform.rotation, targetRotation, smooth*10*Time.deltaTime);
 	}
 	
 	

@@ -21,7 +21,7 @@ public class maxi : MonoBehaviour {
 	{
 		// Compares the raw quaternion x component against ±0.3, not an angle in degrees.
 		if (transform.localRotation.x < -0.3f) {
-			transform.rotation = new Quaternion(0.3f,
+			transform.rotation = new Quaternion(-0.3f,
 			                                   transform.rotation.y,
 			                                   transform.rotation.z,
 			                                   transform.rotation.w);

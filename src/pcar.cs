@@ -48,6 +48,8 @@ public class pcar : MonoBehaviour {
 	/// </summary>
 	public void carcc22()
 	{
+		StopCoroutine("scalef16");
+		pp2.SetActive(true);
 		pp5.SetActive(true);
 		f16.SetActive(false);
 		f161.SetActive(false);

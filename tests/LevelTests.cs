@@ -104,6 +104,7 @@ public class LevelTests
 	public void LaterLevelsAskForARatingFirstAndRewardOnce()
 	{
 		Load(3);
+		PlayerPrefs.SetInt("LevelOpen", 5);
 		StartMission();
 		PassCheckpoints();
 		Assert.True(Active("rateus"));
@@ -116,7 +117,7 @@ public class LevelTests
 		Get<GameDialogs>().remindlater();
 		Get<GameDialogs>().Dia_Success();
 		Assert.Equal(100, PlayerPrefs.GetInt("Cash"));
-		Assert.Equal(3, PlayerPrefs.GetInt("LevelOpen"));
+		Assert.Equal(5, PlayerPrefs.GetInt("LevelOpen"));
 		Load(6);
 		StartMission();
 		Leave("checkpoint1", "car");
@@ -124,6 +125,7 @@ public class LevelTests
 		PassCheckpoints();
 		Get<GameDialogs>().remindlater();
 		Assert.True(Active("success"));
+		Assert.Equal(6, PlayerPrefs.GetInt("LevelOpen"));
 	}
 
 	[Fact]

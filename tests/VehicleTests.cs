@@ -107,7 +107,7 @@ public class VehicleTests
 			Assert.Equal(z + step, car.transform.position.z, 3);
 		}
 		Get<flyingcar>().rotateplane();
-		Assert.InRange(car.transform.eulerAngles.x, 340, 345);
+		Assert.InRange(car.transform.eulerAngles.x, 355, 357);
 	}
 
 	[Fact]
@@ -147,6 +147,9 @@ public class VehicleTests
 		Get<pcar1>().boat();
 		Frame();
 		car.transform.eulerAngles = new Vector3(326, 0, 0);
+		Frame();
+		Assert.Equal(330, car.transform.eulerAngles.x, 1);
+		car.transform.eulerAngles = new Vector3(-70, 0, 0);
 		Frame();
 		Assert.Equal(330, car.transform.eulerAngles.x, 1);
 		car.transform.eulerAngles = new Vector3(40, 0, 0);

@@ -108,6 +108,7 @@ namespace UnityEngine
 		public const float Rad2Deg = (float)(180 / Math.PI);
 
 		public static float Clamp01(float value) { return Math.Clamp(value, 0f, 1f); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 		public static float Repeat(float t, float length)
 		{
 			float r = t - (float)Math.Floor(t / length) * length;

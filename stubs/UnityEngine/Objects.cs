@@ -141,18 +141,28 @@ namespace UnityEngine
 			EngineHost.At(this, due, call);
 		}
 
+		readonly List<KeyValuePair<string, IEnumerator>> routines = new List<KeyValuePair<string, IEnumerator>>();
+
 		/// <summary>Runs the named IEnumerator method to its first yield.</summary>
 		public void StartCoroutine(string methodName)
 		{
 			MethodInfo method = Method(methodName);
-			if (method != null)
-				Step((IEnumerator)method.Invoke(this, null));
+			if (method == null)
+				return;
+			IEnumerator routine = (IEnumerator)method.Invoke(this, null);
+			routines.Add(new KeyValuePair<string, IEnumerator>(methodName, routine));
+			Step(routine);
 		}
+
+		/// <summary>Stops the coroutines that StartCoroutine started by this name.</summary>
+		public void StopCoroutine(string methodName) { routines.RemoveAll(r => r.Key == methodName); }
 
 		void Step(IEnumerator routine)
 		{
-			if (!routine.MoveNext())
+			if (!routines.Exists(r => r.Value == routine) || !routine.MoveNext()) {
+				routines.RemoveAll(r => r.Value == routine);
 				return;
+			}
 			WaitForSeconds wait = routine.Current as WaitForSeconds;
 			EngineHost.At(this, Time.time + (wait != null ? wait.seconds : 0), delegate { Step(routine); });
 		}
