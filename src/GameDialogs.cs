@@ -81,8 +81,8 @@ public class GameDialogs : GSSNetworkHandlerDelegate
         Time.timeScale = 1;
         isGameOver = false;
 		diaCalled = false;
-		levelcomplete = (AudioClip)Resources.Load<AudioClip>("complete");
-		levelfail = (AudioClip)Resources.Load<AudioClip>("fail");
+		levelcomplete = Resources.Load<AudioClip>("complete");
+		levelfail = Resources.Load<AudioClip>("fail");
     }
     void Update()
 	{
@@ -149,9 +149,9 @@ public class GameDialogs : GSSNetworkHandlerDelegate
 			jstick.SetActive (false);
 
 			money.text = "Money earned till now: $" + PlayerPrefs.GetInt ("Cash").ToString ();
-			// Wraps the seconds already shown. Time stops on line 140 within this same call, so
+			// Wraps the seconds already shown. Time stops at the end of this same call, so
 			// Update never overwrites this text.
-			finalTime.text = "Time of Completion: " + finalTime.text.ToString () + " Sec";
+			finalTime.text = "Time of Completion: " + finalTime.text + " Sec";
 
 
 			ShowAdd ();
@@ -197,7 +197,7 @@ public class GameDialogs : GSSNetworkHandlerDelegate
 			jstick.SetActive (false);
 
 			money.text = "Money earned till now: $" + PlayerPrefs.GetInt ("Cash").ToString ();
-			finalTime.text = "Time of Completion: " + finalTime.text.ToString () + " Sec";
+			finalTime.text = "Time of Completion: " + finalTime.text + " Sec";
 
 			ShowAdd ();
 			Time.timeScale = 0;

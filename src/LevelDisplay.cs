@@ -7,7 +7,7 @@ public class LevelDisplay : MonoBehaviour {
 	void Start () {
 		// Loads levels/N, where N is the scene index minus one. For example, scene 3 loads
 		// levels/2.
-		spr = (Sprite)Resources.Load<Sprite>("levels/"+(Application.loadedLevel-1)+"");
+		spr = Resources.Load<Sprite>("levels/"+(Application.loadedLevel-1));
 		GetComponent<SpriteRenderer>().sprite = spr;
 	}
 	public void Dell()

@@ -20,9 +20,8 @@ public class PlayerManager : MonoBehaviour {
 		for (int i = 0; i < selectedPlayer.Length; i++) {		
 			
 			if (i == PlayerPrefs.GetInt ("SelectedHorse")) {
-							GameObject Horse = selectedPlayer [i];
-				Horse.SetActive (true);
-				ControlSelector[i].gameObject.SetActive(true);
+				selectedPlayer [i].SetActive (true);
+				ControlSelector[i].SetActive(true);
 			}else{
 				selectedPlayer[i].SetActive(false);
 			}

@@ -91,7 +91,7 @@ public class startmission : SelteMex.GSSNetworkHandlerDelegate {
 
 		// Releases the race input that was pressed on the first frame.
 		car.GetComponent<VehicleControl> ().OnBtnRaceReleased ();
-		gamecontrols.gameObject.SetActive (true);
+		gamecontrols.SetActive (true);
         // again is static, so it keeps this value across scene loads.
         again = false;		
 	}
