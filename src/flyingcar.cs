@@ -15,34 +15,26 @@ public class flyingcar : MonoBehaviour {
 		targetRotation = transform.rotation;
 	}
 
-	int tempx;
-	int tempy;
 	public float smooth = 1;
-	float getx;
-	float gety;
+	float pitchTilt;
+	float rollTilt;
 	int speedtempincrease;
 	// Update is called once per frame
 
 	void Update () {
 		
 		// Truncates tilt to four decimals. For example, z = 0.123456 becomes 1234, then 0.1234.
-		tempx = (int)(Input.acceleration.z * 10000);
+		pitchTilt = (int)(Input.acceleration.z * 10000) / 10000.0f;
 		
-		getx = tempx;
-		getx = getx / 10000.0f;
-		
-		tempy = (int)(Input.acceleration.x * 10000);
-		
-		gety = tempy;
-		gety = gety / 10000.0f;
+		rollTilt = (int)(Input.acceleration.x * 10000) / 10000.0f;
 
 		// Moves speedplane units forward each frame, with no deltaTime scaling.
 		gameObject.transform.Translate(0, 0, speedplane);
 		// Pitch comes from forward tilt: z = -0.5 gives level flight, and z = 0 gives -32.5
 		// degrees.
-		gameObject.transform.localEulerAngles = new Vector3((getx + 0.5f) * -65.0f, transform.localEulerAngles.y, transform.localEulerAngles.z);
+		gameObject.transform.localEulerAngles = new Vector3((pitchTilt + 0.5f) * -65.0f, transform.localEulerAngles.y, transform.localEulerAngles.z);
 		// Roll comes from sideways tilt: x = 0.5 gives -30 degrees.
-		gameObject.transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, gety * -60.0f);
+		gameObject.transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, rollTilt * -60.0f);
 
 		transform.Rotate(new Vector3(0, Input.acceleration.x * speedplane, 0));
 	}
