@@ -9,9 +9,9 @@ public class TrafficSignal : MonoBehaviour {
 	public GameObject greenLight;
 	public GameObject gameOverCol;
 
-	bool yell;
-	bool gret;
-	bool rad = true;
+	bool showYellow;
+	bool showGreen;
+	bool showRed = true;
 	void Start () {
 
 		// The first phase comes after 1 s, then a new phase every 7.5 s, cycling red, yellow,
@@ -21,28 +21,28 @@ public class TrafficSignal : MonoBehaviour {
 	}
 
 	void Blink(){
-		if (rad) {
+		if (showRed) {
 			redLight.SetActive (true);
 			yellowLight.SetActive (false);
 			greenLight.SetActive (false);
 			// gameOverCol is active during red and yellow, and off only during green.
 			gameOverCol.SetActive (true);
-			rad = false;
-			yell = true;
-		} else if (yell) {
+			showRed = false;
+			showYellow = true;
+		} else if (showYellow) {
 			redLight.SetActive (false);
 			yellowLight.SetActive (true);
 			greenLight.SetActive (false);
 			gameOverCol.SetActive (true);
-			yell = false;
-			gret = true;
-		} else if (gret) {
+			showYellow = false;
+			showGreen = true;
+		} else if (showGreen) {
 			redLight.SetActive (false);
 			yellowLight.SetActive (false);
 			greenLight.SetActive (true);
 			gameOverCol.SetActive (false);
-			gret = false;
-			rad = true;
+			showGreen = false;
+			showRed = true;
 		}
 	}
 
