@@ -113,12 +113,13 @@ public class pcar1 : MonoBehaviour {
 		if ((int)transform.localPosition.y < 18 && (int)transform.localPosition.y > -6) {
 						boat ();
 				} else {
-			// Started by name, so renaming firstdelay breaks this call without a compile error.
-			StartCoroutine("firstdelay");
+			// Started by name, so renaming showBoatHeightText breaks this call without a compile
+			// error.
+			StartCoroutine("showBoatHeightText");
 				}
 	}
 
-	IEnumerator firstdelay()
+	IEnumerator showBoatHeightText()
 	{
 		// Each message shows for 1.5 seconds and then hides itself.
 		if ((int)transform.localPosition.y >= 18) {

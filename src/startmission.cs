@@ -18,7 +18,7 @@ public class startmission : SelteMex.GSSNetworkHandlerDelegate {
 	public AudioClip bsound;
 	private RaycastHit hit;
 	private Ray ray;
-	private bool chk;
+	private bool firstUpdate;
 	public Camera cam;
 	public GameObject canvus;
 	public GameObject pauseButton;
@@ -28,7 +28,7 @@ public class startmission : SelteMex.GSSNetworkHandlerDelegate {
 	void Start () {
 		StartCoroutine("missionstart");
 		ad = false;
-		chk = true;
+		firstUpdate = true;
 
 		 
 	}
@@ -36,12 +36,12 @@ public class startmission : SelteMex.GSSNetworkHandlerDelegate {
 	
 	// Update is called once per frame
 	void Update () {
-		// chk is true only for the first Update, so OnBtnRacePresses runs once, on the first
-		// frame.
-		if (chk) {
+		// firstUpdate is true only for the first Update, so OnBtnRacePresses runs once, on the
+		// first frame.
+		if (firstUpdate) {
 			Debug.Log("false false false false");
 				        car.GetComponent<VehicleControl> ().OnBtnRacePresses ();
-				        chk = false;
+				        firstUpdate = false;
 		}
 		// cam must be assigned, because every frame casts a ray from the mouse through it.
 		ray = cam.ScreenPointToRay (Input.mousePosition);
