@@ -232,17 +232,17 @@ public class GameDialogs : GSSNetworkHandlerDelegate
     /// The argument only shows or hides the pause panels. Time stops and the HUD hides either way,
     /// and only Btn_Resume restores them.
     /// </summary>
-    public void Dia_Paused(bool a)
+    public void Dia_Paused(bool showPanels)
     {
 		startmission.again = true;
 
 		canvus.SetActive (false);
 		timebg.SetActive (false);
 		Time.timeScale = 0;
-		paused.SetActive (a);
-		allBG.SetActive (a);
+		paused.SetActive (showPanels);
+		allBG.SetActive (showPanels);
 		jstick.SetActive (false);
-		DisableVehControls (!a);
+		DisableVehControls (!showPanels);
 
 		if (Application.platform == RuntimePlatform.Android) {
 			if (!MainMenu.ispaid) {
